@@ -21,10 +21,11 @@ namespace UV8D
         private ToolStripMenuItem mnuRead;
         private ToolStripMenuItem mnuWrite;
         private ToolStripMenuItem mnuExit;
-        private ToolStripLabel lblPort;
-        private ToolStripTextBox txtPort;
-        private ToolStripLabel lblPassword;
-        private ToolStripTextBox txtPassword;
+        private Panel pnlPort;
+        private Label lblPort;
+        private TextBox txtPort;
+        private Label lblPassword;
+        private TextBox txtPassword;
         private StatusStrip statusStrip;
         private ToolStripProgressBar pgbProgress;
         private ToolStripStatusLabel lblStatus;
@@ -56,14 +57,16 @@ namespace UV8D
             this.mnuRead = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuWrite = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
-            this.lblPort = new System.Windows.Forms.ToolStripLabel();
-            this.txtPort = new System.Windows.Forms.ToolStripTextBox();
-            this.lblPassword = new System.Windows.Forms.ToolStripLabel();
-            this.txtPassword = new System.Windows.Forms.ToolStripTextBox();
+            this.pnlPort = new System.Windows.Forms.Panel();
+            this.lblPort = new System.Windows.Forms.Label();
+            this.txtPort = new System.Windows.Forms.TextBox();
+            this.lblPassword = new System.Windows.Forms.Label();
+            this.txtPassword = new System.Windows.Forms.TextBox();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.pgbProgress = new System.Windows.Forms.ToolStripProgressBar();
             this.lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip.SuspendLayout();
+            this.pnlPort.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -73,12 +76,9 @@ namespace UV8D
             this.mnuEdit,
             this.mnuLanguage,
             this.mnuProgram,
-            this.mnuExit,
-            this.lblPort,
-            this.txtPort,
-            this.lblPassword,
-            this.txtPassword});
+            this.mnuExit});
             this.menuStrip.Name = "menuStrip";
+
             // 
             // mnuEdit
             // 
@@ -132,14 +132,29 @@ namespace UV8D
             this.mnuExit.Name = "mnuExit";
             this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
             // 
-            // txtPort, txtPassword
+            // pnlPort
             // 
+            this.pnlPort.Controls.Add(this.lblPort);
+            this.pnlPort.Controls.Add(this.txtPort);
+            this.pnlPort.Controls.Add(this.lblPassword);
+            this.pnlPort.Controls.Add(this.txtPassword);
+            this.pnlPort.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlPort.Name = "pnlPort";
+            this.pnlPort.Size = new System.Drawing.Size(1040, 30);
+            this.lblPort.AutoSize = true;
+            this.lblPort.Location = new System.Drawing.Point(6, 8);
             this.lblPort.Name = "lblPort";
+            this.txtPort.Location = new System.Drawing.Point(70, 5);
             this.txtPort.Name = "txtPort";
+            this.txtPort.Size = new System.Drawing.Size(300, 20);
             this.txtPort.Text = "COM1";
+            this.lblPassword.AutoSize = true;
+            this.lblPassword.Location = new System.Drawing.Point(390, 8);
             this.lblPassword.Name = "lblPassword";
-            this.txtPassword.Name = "txtPassword";
+            this.txtPassword.Location = new System.Drawing.Point(470, 5);
             this.txtPassword.MaxLength = 8;
+            this.txtPassword.Name = "txtPassword";
+            this.txtPassword.Size = new System.Drawing.Size(100, 20);
             // 
             // statusStrip
             // 
@@ -160,6 +175,7 @@ namespace UV8D
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1040, 640);
             this.Controls.Add(this.statusStrip);
+            this.Controls.Add(this.pnlPort);
             this.Controls.Add(this.menuStrip);
             this.IsMdiContainer = true;
             this.MainMenuStrip = this.menuStrip;
@@ -169,6 +185,8 @@ namespace UV8D
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
+            this.pnlPort.ResumeLayout(false);
+            this.pnlPort.PerformLayout();
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
             this.ResumeLayout(false);

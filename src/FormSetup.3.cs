@@ -1068,6 +1068,13 @@ namespace UV8D
                 this.dgvCall[1, nRow].Value = GetCallName(nRow, 1);
             }
             #endregion
+
+            // A cell being edited takes the value just loaded, so that ending the edit does not
+            // write the editor's old text over it.
+            dgvMain.RefreshEdit();
+            dgvConfigurationRight.RefreshEdit();
+            dgvVFOSetting.RefreshEdit();
+            dgvCall.RefreshEdit();
         }
 
         /// <summary>

@@ -23,6 +23,31 @@ namespace UV8D.Tests
             ShareData.ExitApp = false;
         }
 
+        /// <summary>
+        /// The main window as Main creates it, shown, with FormSetup loaded in it from DataList.
+        /// </summary>
+        public static FormMain Start()
+        {
+            FormMain main = new FormMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        public static FormSetup Setup(FormMain main)
+        {
+            return (FormSetup)main.MdiChildren[0];
+        }
+
+        /// <summary>
+        /// Clicks one of the main window's menu commands.
+        /// </summary>
+        public static void Click(FormMain main, string item)
+        {
+            Get<ToolStripMenuItem>(main, item).PerformClick();
+            Application.DoEvents();
+        }
+
         public static T Get<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
