@@ -48,6 +48,24 @@ namespace UV8D.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Types the port and password, clicks Read or Write and waits for the run to end;
+        /// returns the status text.
+        /// </summary>
+        public static string Run(FormMain main, string item, string port, string password)
+        {
+            Get<TextBox>(main, "txtPort").Text = port;
+            Get<TextBox>(main, "txtPassword").Text = password;
+            Click(main, item);
+            DateTime end = DateTime.Now.AddMinutes(3);
+            while (Get<bool>(main, "mbRunning") && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return Get<ToolStripStatusLabel>(main, "lblStatus").Text;
+        }
+
         public static T Get<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
