@@ -168,8 +168,8 @@ namespace UV8D
 
 		/// <summary>
 		/// This works like GetSecond but in milliseconds. For an out-of-range count the result
-		/// depends on the flags: with on (English) or off (Chinese) set it shows off; otherwise it
-		/// shows a single step, nStep, not nValue*nStep.
+		/// depends on the flags: with off set it shows off; otherwise it shows a single step,
+		/// nStep, not nValue*nStep.
 		/// </summary>
 		private string GetMS(int nValue, bool off, bool on, int nMax, int nStep)
 		{
@@ -177,11 +177,9 @@ namespace UV8D
 
 			if (ShareData.English)
 			{
-				// The English branch tests on here, while the Chinese branch below tests off. The
-				// two languages can therefore label the same stored value differently.
 				if (nValue > nMax)
 				{
-					if (on)
+					if (off)
 						s = "OFF";
 					else
 						s = string.Format("{0}ms", nStep);
@@ -249,9 +247,9 @@ namespace UV8D
 				if (nValue == 0)
 					s = "CHINESE";
 				else if (nValue == 1)
-					s = "ENHLISH";
+					s = "ENGLISH";
 				else
-					s = "ENHLISH";
+					s = "ENGLISH";
 			}
 			else
 			{
@@ -465,17 +463,12 @@ namespace UV8D
 		}
 
 		/// <summary>
-		/// Each call name is a 12-byte record starting at 0x6680. All 12 bytes are decoded with no
-		/// terminator search, so padding bytes appear in the text.
+		/// Each call name is a 12-byte record starting at 0x6680, padded with 0xFF, where the text
+		/// ends.
 		/// </summary>
 		private string GetCallName(int row, int col)
 		{
-			int nBegin = 0x6680 + row * 12;
-			Byte[] name = new Byte[12];
-
-			Array.Copy(ShareData.DataList, nBegin, name, 0, 12);
-
-			return Encoding.Default.GetString(name);
+			return GetName(0x6680 + row * 12, 12, 0xff);
 		}
 
 		private string GetPower(int nValue)

@@ -885,15 +885,8 @@ namespace UV8D
                     this.txtDisplayEdit.Text = "";
                     return;
                 }
-                // A 0 byte ends a message shorter than 16 bytes, and a full 16-byte message gets
-                // no terminator. "HELLO" copies 6 bytes (five letters and the 0), leaving bytes
-                // 6–15 of the slot at 0xff.
-                bContent = new byte[Math.Min(tempBytes.Length + 1, 16)];
-                Array.Copy(tempBytes, bContent, tempBytes.Length);
-                if (tempBytes.Length < 16)
-                {
-                    bContent[tempBytes.Length] = 0;
-                }
+                // The 0xff fill ends a message shorter than 16 bytes, as LoadConfig reads it.
+                bContent = tempBytes;
             }
 
             Array.Copy(bContent, 0, ShareData.DataList, nIndex, bContent.Length);

@@ -69,12 +69,12 @@ namespace UV8D
                 }
             }
 
-            // A lone decimal point cannot be parsed, so it is replaced by the row default; this
-            // path ignores the column, so row 0 always gets the 400.02500 default here.
+            // A lone decimal point cannot be parsed, so it is replaced by the row default of its
+            // column.
             if (content == ".")
             {
                 if (row == 0)
-                    content = "400.02500";
+                    content = col == 1 ? "136.02500" : "400.02500";
                 if (row == 1)
                     content = "0.00000";
             }
@@ -815,9 +815,15 @@ namespace UV8D
             }
         }
 
+        /// <summary>
+        /// Stores a scan group's channel as timerInit_Tick reads it: group row at row * 4, From
+        /// (nType 1) in the first two bytes and To (nType 2) in the next two, high byte first.
+        /// </summary>
         private void SaveScanChannel(ushort nValue, int row, int nType)
         {
-
+            int index = row * 4 + (nType - 1) * 2;
+            ShareData.DataList[index] = System.BitConverter.GetBytes(nValue)[1];
+            ShareData.DataList[index + 1] = System.BitConverter.GetBytes(nValue)[0];
         }
 
         private void ShowInfo(string info)

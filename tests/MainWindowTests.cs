@@ -53,8 +53,8 @@ namespace UV8D.Tests
             Ui.Click(main, "mnuPaste");
             Assert.Equal(Record(0), Record(3));
             Assert.Equal(0x9E, ShareData.DataList[0x6281 + 3]);
-            Assert.Equal("ALPHA", grid[8, 3].Value);
-            Assert.Equal("145.50000", grid[0, 0].Value);
+            Assert.Equal("ALPHA", (string)grid[8, 3].Value);
+            Assert.Equal("145.50000", (string)grid[0, 0].Value);
             main.Close();
         }
 
@@ -69,9 +69,9 @@ namespace UV8D.Tests
             grid.CurrentCell = grid[4, 5];
             Ui.Click(main, "mnuPaste");
             Assert.Equal(record, Record(5));
-            Assert.Equal("145.50000", grid[0, 5].Value);
+            Assert.Equal("145.50000", (string)grid[0, 5].Value);
             Assert.Equal(0, ShareData.DataList[0x6281]);
-            Assert.Equal("", grid[0, 0].Value);
+            Assert.Equal("", (string)grid[0, 0].Value);
             main.Close();
         }
 
@@ -85,11 +85,11 @@ namespace UV8D.Tests
             Ui.Click(main, "mnuDown");
             Assert.Equal(record, Record(1));
             Assert.Equal(0x9E, ShareData.DataList[0x6282]);
-            Assert.Equal("ALPHA", grid[8, 1].Value);
+            Assert.Equal("ALPHA", (string)grid[8, 1].Value);
             Assert.Equal(1, grid.CurrentCell.RowIndex);
             Ui.Click(main, "mnuUp");
             Assert.Equal(record, Record(0));
-            Assert.Equal("ALPHA", grid[8, 0].Value);
+            Assert.Equal("ALPHA", (string)grid[8, 0].Value);
             Assert.Equal(0, ShareData.DataList[0x6282]);
             main.Close();
         }
@@ -101,7 +101,7 @@ namespace UV8D.Tests
             DataGridView grid = Ui.Get<DataGridView>(Ui.Setup(main), "dgvMain");
             grid.CurrentCell = grid[5, 0];
             Ui.Click(main, "mnuClear");
-            Assert.Equal("Wide", grid[5, 0].Value);
+            Assert.Equal("Wide", (string)grid[5, 0].Value);
             Assert.Equal(0x21, ShareData.DataList[0x0480 + 13]);
             main.Close();
         }
@@ -128,11 +128,11 @@ namespace UV8D.Tests
             DataGridView grid = Ui.Get<DataGridView>(setup, "dgvMain");
             Ui.Click(main, "mnuChinese");
             Assert.Equal("主信道组", Ui.Get<TabPage>(setup, "tabChannel").Text);
-            Assert.Equal("高", grid[4, 0].Value);
+            Assert.Equal("高", (string)grid[4, 0].Value);
             Assert.Equal("编辑", Ui.Get<ToolStripMenuItem>(main, "mnuEdit").Text);
             Ui.Click(main, "mnuEnglish");
             Assert.Equal("Main Memory Group", Ui.Get<TabPage>(setup, "tabChannel").Text);
-            Assert.Equal("High", grid[4, 0].Value);
+            Assert.Equal("High", (string)grid[4, 0].Value);
             main.Close();
         }
 
@@ -147,7 +147,7 @@ namespace UV8D.Tests
             grid.CurrentCell = grid[0, 5];
             Ui.Get<ComboBox>(setup, "cmb_ConfigurationLeft").SelectedIndex = 2;
             Assert.Equal(2, ShareData.DataList[929]);
-            Assert.Equal("EOT", grid[0, 5].Value);
+            Assert.Equal("EOT", (string)grid[0, 5].Value);
             main.Close();
         }
 
@@ -160,7 +160,7 @@ namespace UV8D.Tests
             Ui.Get<TabControl>(setup, "tabControl").SelectedIndex = 2;
             DataGridView grid = Ui.Get<DataGridView>(setup, "dgvVFOSetting");
             Ui.Type(grid, 1, 0, "145.5");
-            Assert.Equal("145.50000", grid[1, 0].Value);
+            Assert.Equal("145.50000", (string)grid[1, 0].Value);
             Assert.Equal(new byte[] { 0x00, 0xDE, 0x03, 0xF0 }, ShareData.DataList.Skip(1088).Take(4).ToArray());
             main.Close();
         }
@@ -200,13 +200,13 @@ namespace UV8D.Tests
             FormSetup setup = Ui.Setup(main);
             DataGridView grid = Ui.Get<DataGridView>(setup, "dgvMain");
             Ui.Type(grid, 0, 1, "600");
-            Assert.Equal("520.00000", grid[0, 1].Value);
+            Assert.Equal("520.00000", (string)grid[0, 1].Value);
             Assert.Equal(new byte[] { 0x03, 0x19, 0x75, 0x00 }, Record(1).Take(4).ToArray());
 
             Ui.Get<TabControl>(setup, "tabControl").SelectedIndex = 5;
             grid = Ui.Get<DataGridView>(setup, "dgvCall");
             Ui.Type(grid, 1, 0, "中文中文中");
-            Assert.Equal("", grid[1, 0].Value);
+            Assert.Equal("", (string)grid[1, 0].Value);
             Assert.All(ShareData.DataList.Skip(0x6680).Take(12), b => Assert.Equal(0xFF, b));
             main.Close();
         }

@@ -49,9 +49,9 @@ namespace UV8D.Tests
             FormMain main = Ui.Start();
             Assert.Equal("Read completed.", Ui.Run(main, "mnuRead", RadioWithChannels(""), ""));
             DataGridView grid = Ui.Get<DataGridView>(Ui.Setup(main), "dgvMain");
-            Assert.Equal("145.50000", grid[0, 0].Value);
-            Assert.Equal("ALPHA", grid[8, 0].Value);
-            Assert.Equal("438.50000", grid[0, 1].Value);
+            Assert.Equal("145.50000", (string)grid[0, 0].Value);
+            Assert.Equal("ALPHA", (string)grid[8, 0].Value);
+            Assert.Equal("438.50000", (string)grid[0, 1].Value);
             main.Close();
         }
 
@@ -77,7 +77,7 @@ namespace UV8D.Tests
             Assert.Equal("Password Failure!", Ui.Run(main, "mnuRead", path, "999"));
             Assert.Equal(0, ShareData.DataList[0x6281]);
             Assert.Equal("Read completed.", Ui.Run(main, "mnuRead", path, "1234"));
-            Assert.Equal("145.50000", Ui.Get<DataGridView>(Ui.Setup(main), "dgvMain")[0, 0].Value);
+            Assert.Equal("145.50000", (string)Ui.Get<DataGridView>(Ui.Setup(main), "dgvMain")[0, 0].Value);
             main.Close();
         }
 

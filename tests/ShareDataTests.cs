@@ -18,8 +18,8 @@ namespace UV8D.Tests
                 setup.Show();
                 Application.DoEvents();
                 DataGridView grid = Ui.Get<DataGridView>(setup, "dgvMain");
-                Assert.Equal("145.50000", grid[0, 0].Value);
-                Assert.Equal("ALPHA", grid[8, 0].Value);
+                Assert.Equal("145.50000", (string)grid[0, 0].Value);
+                Assert.Equal("ALPHA", (string)grid[8, 0].Value);
 
                 Ui.Type(grid, 0, 2, "438.5");
                 Assert.Equal(new byte[] { 0x02, 0x9D, 0x19, 0x10, 0x02, 0x9D, 0x19, 0x10, 0, 0, 0, 0, 0x06, 0x21 },
