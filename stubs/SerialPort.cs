@@ -94,7 +94,7 @@ namespace System.IO.Ports
             Array.Copy(buffer, offset, frame, 0, count);
             if (count < 5 || frame[0] != 0x7D || frame[count - 1] != Sum(frame, count - 1))
                 return;
-            int address = frame[4] * 256 + (count > 5 ? frame[5] : 0);
+            int address = count > 6 ? frame[4] * 256 + frame[5] : 0;
             byte[] reply;
             switch (frame[1])
             {
