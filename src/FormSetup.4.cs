@@ -772,11 +772,15 @@ namespace UV8D
 		{
 			int i = 0;
 
-			// In the channel grid only column 0 can be edited. The loop assumes dgvMain has at
-			// least 10 columns.
+			// In the channel grid only column 0 can be edited. Columns 1 and 8 are locked cell by
+			// cell, so that unlocking one channel's cell takes effect on Mono too. The loop
+			// assumes dgvMain has at least 10 columns.
 			for (i = 0; i < 10; i++)
 			{
-				if (i != 0)
+				if (i == 1 || i == 8)
+					for (int j = 0; j < 999; j++)
+						dgvMain[i, j].ReadOnly = true;
+				else if (i != 0)
 					dgvMain.Columns[i].ReadOnly = true;
 
 				dgvMain.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;

@@ -25,6 +25,11 @@ namespace UV8D.Tests
                 Assert.Equal(new byte[] { 0x02, 0x9D, 0x19, 0x10, 0x02, 0x9D, 0x19, 0x10, 0, 0, 0, 0, 0x06, 0x21 },
                     ShareData.DataList.Skip(0x0480 + 32).Take(14).ToArray());
                 Assert.Equal(0x9E, ShareData.DataList[0x6283]);
+
+                Ui.Type(grid, 1, 0, "146.1");
+                Ui.Type(grid, 8, 0, "NEWCH");
+                Assert.Equal(new byte[] { 0x00, 0xDE, 0xEE, 0x50 }, ShareData.DataList.Skip(0x0480 + 4).Take(4).ToArray());
+                Assert.Equal(new byte[] { 0x4E, 0x45, 0x57, 0x43, 0x48, 0 }, ShareData.DataList.Skip(0x42F0).Take(6).ToArray());
                 ShareData.ExitApp = true;
             }
         }
