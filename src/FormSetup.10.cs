@@ -496,7 +496,9 @@ namespace UV8D
 		private void dgvCall_CurrentCellChanged(object sender, System.EventArgs e)
 		{
 			// This handler also runs when CurrentCell becomes null, such as while the grid is
-			// being cleared, and then throws.
+			// being cleared; the last row and column are then kept.
+			if(dgvCall.CurrentCell==null)
+				return;
 			callRow=dgvCall.CurrentCell.RowIndex;
 			callColumn=dgvCall.CurrentCell.ColumnIndex;
 		}

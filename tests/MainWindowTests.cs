@@ -187,6 +187,7 @@ namespace UV8D.Tests
             DataGridView grid = Ui.Get<DataGridView>(setup, "dgvCall");
             Ui.Type(grid, 0, 2, "123");
             Ui.Type(grid, 1, 2, "BOB");
+            grid.CurrentCell = null;
             Assert.Equal(new byte[] { 1, 2, 3, 0x0F, 0xF0, 0xF0 }, ShareData.DataList.Skip(0x80 + 12).Take(6).ToArray());
             Assert.Equal(new byte[] { 0x42, 0x4F, 0x42, 0xFF }, ShareData.DataList.Skip(0x6680 + 24).Take(4).ToArray());
             main.Close();
