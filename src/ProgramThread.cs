@@ -1016,7 +1016,9 @@ namespace UV8D
             serialPort.WriteTimeout = 100;
             serialPort.WriteBufferSize = 4096;
             // The handler is added on every open and removed in CloseComm. CloseComm also discards
-            // the port, so each OpenComm starts with a fresh port and only one handler.
+            // the port, so each OpenComm starts with a fresh port, only one handler and no bytes
+            // left over from an earlier pass.
+            mnReadLength = 0;
             serialPort.DataReceived += new SerialDataReceivedEventHandler(serialPort_DataReceived);
             try
             {
@@ -1138,14 +1140,14 @@ namespace UV8D
                         {
                             readData = new byte[mnReadLength];
                             Array.Copy(readBuffer, 0, readData, 0, mnReadLength);
+                            mnReadLength = 0;
                             // The header is checked against the address and length of the command
                             // in flight. A reply for another address is therefore never copied
                             // into DataList.
                             if ((ShareData.CheckSum(readData)) && (CheckReadHeader(readBuffer, mnProgramAddress, mnProgramLength)))
                             {
                                 mnWaitTime = 0;
-                                // A stop requested while a reply is being handled leaves both the
-                                // buffer contents and mnReadLength as they are, and confirms
+                                // A stop requested while a reply is being handled confirms
                                 // nothing.
                                 if (mbProgramStop)
                                     return;
@@ -1157,7 +1159,6 @@ namespace UV8D
                                 // 2, so after all 494 blocks it reaches 496.
                                 mnProgressPos++;
                                 RaiseProgressEvent(mnProgressPos);
-                                mnReadLength = 0;
                                 mbProgramConfirm = true;
                                 return;
                             }
@@ -1170,13 +1171,13 @@ namespace UV8D
                         {
                             readData = new byte[mnReadLength];
                             Array.Copy(readBuffer, 0, readData, 0, mnReadLength);
+                            mnReadLength = 0;
                             if ((ShareData.CheckSum(readData)) && (CheckReadHeader(readBuffer, mnProgramAddress, mnProgramLength)))
                             {
                                 mnWaitTime = 0;
                                 if (mbProgramStop)
                                     return;
                                 Array.Copy(readBuffer, 6, frequenyBuffer1, 0, mnProgramLength);
-                                mnReadLength = 0;
                                 mbProgramConfirm = true;
                                 // These console lines are diagnostic only and have no effect on
                                 // the protocol.
@@ -1192,13 +1193,13 @@ namespace UV8D
                         {
                             readData = new byte[mnReadLength];
                             Array.Copy(readBuffer, 0, readData, 0, mnReadLength);
+                            mnReadLength = 0;
                             if ((ShareData.CheckSum(readData)) && (CheckReadHeader(readBuffer, mnProgramAddress, mnProgramLength)))
                             {
                                 mnWaitTime = 0;
                                 if (mbProgramStop)
                                     return;
                                 Array.Copy(readBuffer, 6, frequenyBuffer2, 0, mnProgramLength);
-                                mnReadLength = 0;
                                 mbProgramConfirm = true;
                                 System.Console.WriteLine("read 0x0054 success");
                                 return;
@@ -1212,13 +1213,13 @@ namespace UV8D
                         {
                             readData = new byte[mnReadLength];
                             Array.Copy(readBuffer, 0, readData, 0, mnReadLength);
+                            mnReadLength = 0;
                             if ((ShareData.CheckSum(readData)) && (CheckReadHeader(readBuffer, mnProgramAddress, mnProgramLength)))
                             {
                                 mnWaitTime = 0;
                                 if (mbProgramStop)
                                     return;
                                 Array.Copy(readBuffer, 6, frequenyBuffer3, 0, mnProgramLength);
-                                mnReadLength = 0;
                                 mbProgramConfirm = true;
                                 System.Console.WriteLine("read 0x02F0 success");
                                 return;
@@ -1234,6 +1235,7 @@ namespace UV8D
                         {
                             readData = new byte[mnReadLength];
                             Array.Copy(readBuffer, 0, readData, 0, mnReadLength);
+                            mnReadLength = 0;
                             // The write acknowledgement uses command byte 0x83 and a fixed length
                             // byte of 2. See CheckWriteHeader.
                             if ((ShareData.CheckSum(readData)) && (CheckWriteHeader(readBuffer, mnProgramAddress)))
@@ -1243,7 +1245,6 @@ namespace UV8D
                                     return;
                                 mnProgressPos++;
                                 RaiseProgressEvent(mnProgressPos);
-                                mnReadLength = 0;
                                 mbProgramConfirm = true;
                                 return;
                             }
@@ -1256,6 +1257,7 @@ namespace UV8D
                         {
                             readData = new byte[mnReadLength];
                             Array.Copy(readBuffer, 0, readData, 0, mnReadLength);
+                            mnReadLength = 0;
                             if ((ShareData.CheckSum(readData)) && (CheckReadHeader(readBuffer, mnProgramAddress, mnProgramLength)))
                             {
                                 mnWaitTime = 0;
@@ -1263,7 +1265,6 @@ namespace UV8D
                                     return;
                                 // The 8 bytes read from 0x0870 are kept for CheckPassword.
                                 Array.Copy(readBuffer, 6, passwordBuffer, 0, mnProgramLength);
-                                mnReadLength = 0;
                                 mbProgramConfirm = true;
                                 System.Console.WriteLine("read 0x0870(password) success");//2160
                                 return;

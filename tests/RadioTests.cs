@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -92,6 +93,44 @@ namespace UV8D.Tests
             Assert.Contains("CH No.1-RX Freq", status);
             Assert.All(File.ReadAllBytes(path).Skip(0x0480), b => Assert.Equal(0, b));
             main.Close();
+        }
+
+        /// <summary>
+        /// A reply for another block fails the header check; the right reply after it is still
+        /// taken, from the start of the receive buffer.
+        /// </summary>
+        [Fact]
+        public void ReplyFailingItsHeaderCheckIsDropped()
+        {
+            ProgramThread thread = new ProgramThread(null, "");
+            FieldInfo field = typeof(ProgramThread).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance);
+            object port = Activator.CreateInstance(field.FieldType);
+            field.FieldType.GetProperty("PortName").SetValue(port, RadioWithChannels(""));
+            field.FieldType.GetMethod("Open").Invoke(port, null);
+            field.SetValue(thread, port);
+            Set(thread, "mbProgramStop", false);
+            Set(thread, "mnProgramStep", 2);
+            Set(thread, "mnProgramAddress", (ushort)0x0900);
+            Set(thread, "mnProgramLength", 64);
+            foreach (ushort address in new ushort[] { 0x0940, 0x0900 })
+            {
+                byte[] frame = ShareData.MakeRead(address, 64);
+                Call(thread, "Write", frame, frame.Length);
+                Call(thread, "serialPort_DataReceived", port, null);
+            }
+            Call(thread, "CloseComm");
+            Assert.True(Ui.Get<bool>(thread, "mbProgramConfirm"));
+            Assert.Equal(new byte[] { 0x00, 0xDE, 0x03, 0xF0 }, ShareData.DataList.Skip(0x0900 - 0x0480).Take(4).ToArray());
+        }
+
+        private static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
+        }
+
+        private static void Call(object owner, string name, params object[] arguments)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, arguments);
         }
 
         [Fact]
