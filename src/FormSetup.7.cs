@@ -876,6 +876,7 @@ namespace UV8D
                 e.Graphics.DrawString((e.RowIndex + 1).ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
                     solidbrush, e.RowBounds.Location.X + 12, e.RowBounds.Location.Y + 4);
             }
+            solidbrush.Dispose();
         }
 
         private void dgvCall_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -893,6 +894,7 @@ namespace UV8D
                 e.Graphics.DrawString((e.RowIndex + 1).ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
                     solidbrush, e.RowBounds.Location.X + 37, e.RowBounds.Location.Y + 4);
             }
+            solidbrush.Dispose();
         }
 
         private void dgvVFOMode_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -912,6 +914,7 @@ namespace UV8D
                 e.Graphics.DrawString((dtemp).ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
                     solidbrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
             }
+            solidbrush.Dispose();
         }
 
         private void dgvVFOCh_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -931,6 +934,7 @@ namespace UV8D
                 e.Graphics.DrawString((dtemp).ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
                     solidbrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
             }
+            solidbrush.Dispose();
 
         }
     }

@@ -189,6 +189,7 @@ namespace UV8D
                         }
                 }
             }
+            drawBrush.Dispose();
         }
 
         /// <summary>
@@ -501,6 +502,7 @@ namespace UV8D
                         }
                 }
             }
+            drawBrush.Dispose();
         }
     }
 }

@@ -187,6 +187,7 @@ namespace UV8D
                         break;                    
                 }
             }
+            sb.Dispose();
         } 
         //主菜单页comboBox内容的选项
         private void cmb_Main_SelectedIndexChanged(object sender, EventArgs e)
