@@ -537,7 +537,6 @@ namespace UV8D
             if (e.Control is DataGridViewTextBoxEditingControl)
             {
                 DataGridViewTextBoxEditingControl tb = (DataGridViewTextBoxEditingControl)e.Control;
-                DataGridView dgv = (DataGridView)sender;
                 // The editing TextBox is reused between cells, so the handler is always removed
                 // first. Without this, handlers would pile up and the key filter would stay on for
                 // non-password rows.

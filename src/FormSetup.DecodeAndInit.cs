@@ -35,21 +35,21 @@ namespace UV8D
 				// The DCS code is three octal digits. Bit 0x01 of the first byte is the high bit
 				// of the first digit, and the top two bits of the second byte are its low bits.
 				// Example: first 0x41, second 0xD3 gives 3+4=7, then 2, then 3, so "D723N".
-				if ((ShareData.DataList[nBegin] & (Byte)0x01) > 0)
+				if ((ShareData.DataList[nBegin] & 0x01) > 0)
 					s = string.Format("{0}", (ShareData.DataList[nBegin + 1] & 0xc0) / 64 + 4);
 				else
 					s = string.Format("{0}", (ShareData.DataList[nBegin + 1] & 0xc0) / 64);
 				stb.Append(s);
 
-				s = string.Format("{0}", (ShareData.DataList[nBegin + 1] & (Byte)0x38) / 8);
+				s = string.Format("{0}", (ShareData.DataList[nBegin + 1] & 0x38) / 8);
 				stb.Append(s);
 
-				s = string.Format("{0}", ShareData.DataList[nBegin + 1] & (Byte)0x07);
+				s = string.Format("{0}", ShareData.DataList[nBegin + 1] & 0x07);
 				stb.Append(s);
 
 				// Bit 0x20 of the first byte marks inverted polarity ("I"). When it is clear the
 				// code is normal ("N").
-				if ((ShareData.DataList[nBegin] & (Byte)0x20) > 0)
+				if ((ShareData.DataList[nBegin] & 0x20) > 0)
 					stb.Append("I");
 				else
 					stb.Append("N");
@@ -60,7 +60,7 @@ namespace UV8D
 			{
 				// CTCSS uses the low nibble of the first byte as the high byte of a 12-bit value
 				// in tenths of a hertz. Example: 0x03 and 0x7A give 0x037A = 890, shown as "89.0".
-				UInt16 value = (UInt16)((ShareData.DataList[nBegin] & (Byte)0x0f) * 256 + ShareData.DataList[nBegin + 1]);
+				UInt16 value = (UInt16)((ShareData.DataList[nBegin] & 0x0f) * 256 + ShareData.DataList[nBegin + 1]);
 
 				// Zero and anything above 2541 (254.1) show as none rather than as a frequency.
 				if (value > 2541 || value <= 0)
@@ -392,7 +392,7 @@ namespace UV8D
 
 			Array.Copy(ShareData.DataList, nBegin, psBuffer, 0, 6);
 
-			return Byte2String(psBuffer, (Byte)0x0F, (Byte)0xF0);
+			return Byte2String(psBuffer, 0x0F, 0xF0);
 		}
 
 		/// <summary>
@@ -459,7 +459,7 @@ namespace UV8D
 
 			Array.Copy(ShareData.DataList, nBegin, code, 0, 6);
 
-			return Byte2String(code, (Byte)0x0F, (Byte)0xF0);
+			return Byte2String(code, 0x0F, 0xF0);
 		}
 
 		/// <summary>

@@ -878,15 +878,14 @@ namespace UV8D
             }
             else if (nType == 2)
             {
-                byte[] tempBytes = Encoding.Default.GetBytes(content);
-                // An over-long message clears the edit box and leaves the 16 bytes at 0xff.
-                if (tempBytes.Length > 16)
+                bContent = Encoding.Default.GetBytes(content);
+                // An over-long message clears the edit box and leaves the 16 bytes at 0xff. The
+                // 0xff fill ends a message shorter than 16 bytes, as LoadConfig reads it.
+                if (bContent.Length > 16)
                 {
                     this.txtDisplayEdit.Text = "";
                     return;
                 }
-                // The 0xff fill ends a message shorter than 16 bytes, as LoadConfig reads it.
-                bContent = tempBytes;
             }
 
             Array.Copy(bContent, 0, ShareData.DataList, nIndex, bContent.Length);

@@ -270,7 +270,6 @@ namespace UV8D
 		{
 			if(e.Control is DataGridViewTextBoxEditingControl)
 			{
-				DataGridView dataGridView=(DataGridView)sender;
 				DataGridViewTextBoxEditingControl tb=(DataGridViewTextBoxEditingControl)e.Control;
 				tb.KeyPress -= new KeyPressEventHandler(dataGridViewTextBox_KeyPress);
 				if(VFOSettingRow==0||VFOSettingRow==1)
@@ -355,7 +354,6 @@ namespace UV8D
 		{
 			if(e.Control is DataGridViewTextBoxEditingControl)
 			{
-				DataGridView dataGridView=(DataGridView)sender;
 				DataGridViewTextBoxEditingControl tb=(DataGridViewTextBoxEditingControl)e.Control;
 				tb.KeyPress -= new KeyPressEventHandler(dataGridViewTextBox_KeyPress);
 				if(mainColumn==0||mainColumn==1)
@@ -473,7 +471,6 @@ namespace UV8D
 		{
 			if(e.Control is DataGridViewTextBoxEditingControl)
 			{
-				DataGridView dataGridView=(DataGridView)sender;
 				DataGridViewTextBoxEditingControl tb=(DataGridViewTextBoxEditingControl)e.Control;
 				if(callColumn==0)
 				{

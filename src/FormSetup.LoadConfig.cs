@@ -1058,7 +1058,7 @@ namespace UV8D
             }
             else
             {
-                this.cmbCurrentGroup.SelectedIndex = (int)ShareData.DataList[1002];
+                this.cmbCurrentGroup.SelectedIndex = ShareData.DataList[1002];
             }
 
             // Each row's code and name are read with the same row index.

@@ -199,7 +199,6 @@ namespace UV8D
         public void ClearValue()
         {
             int index = 0;
-            int j = 0;
             int iTemp = ShareData.cnChannelListStartH * 256 + ShareData.cnChannelListStartL + mainRow * 16;
             byte temp = 0;
             byte[] btemp = null;
@@ -209,8 +208,7 @@ namespace UV8D
                 case 0:
                     // 145.93750 MHz in 10 Hz steps, written high byte first to match the format
                     // used by JudgeValue.
-                    double value = 14593750.0;
-                    Result = uint.Parse(value.ToString());
+                    Result = 14593750;
                     btemp = BitConverter.GetBytes(Result);
                     ShareData.DataList[iTemp] = btemp[3];
                     ShareData.DataList[iTemp + 1] = btemp[2];
@@ -222,7 +220,7 @@ namespace UV8D
 
                     break;
                 case 1:
-                    Result = uint.Parse((14593750.0).ToString());
+                    Result = 14593750;
                     btemp = BitConverter.GetBytes(Result);
                     ShareData.DataList[iTemp + 4] = btemp[3];
                     ShareData.DataList[iTemp + 5] = btemp[2];
@@ -257,13 +255,10 @@ namespace UV8D
                         dgvMain.CurrentCell.Value = "High";
                     else
                         dgvMain.CurrentCell.Value = "高";
-                    {
-                        int nTemp = 2;
-                        temp = byte.Parse(nTemp.ToString());
-                        // Only the low two bits of byte 12 hold power; the mask keeps the other
-                        // bits, which column 9 also uses.
-                        ShareData.DataList[iTemp + 12] = (byte)((ShareData.DataList[iTemp + 12] & 0xfc) | temp);
-                    }
+                    temp = 2;
+                    // Only the low two bits of byte 12 hold power; the mask keeps the other
+                    // bits, which column 9 also uses.
+                    ShareData.DataList[iTemp + 12] = (byte)((ShareData.DataList[iTemp + 12] & 0xfc) | temp);
 
                     cmb_Main.Visible = false;
                     break;
@@ -275,8 +270,7 @@ namespace UV8D
                     temp = ShareData.DataList[iTemp + 13];
                     // Bit 0 of byte 13 is bandwidth; it is set to 1 for the Wide default.
                     temp = (byte)(temp & 0xfe);
-                    j = 0x01;
-                    ShareData.DataList[iTemp + 13] = (byte)((temp) | j);
+                    ShareData.DataList[iTemp + 13] = (byte)(temp | 0x01);
                     cmb_Main.Visible = false;
                     break;
                 case 6:
@@ -297,8 +291,7 @@ namespace UV8D
                     temp = ShareData.DataList[iTemp + 13];
                     // Bit 5 of byte 13 is forced on for the ON default.
                     temp = (byte)(temp & 0xdf);
-                    j = 32;
-                    ShareData.DataList[iTemp + 13] = (byte)((temp) | j);
+                    ShareData.DataList[iTemp + 13] = (byte)(temp | 32);
                     cmb_Main.Visible = false;
                     break;
                 case 8:
@@ -322,7 +315,7 @@ namespace UV8D
                         dgvMain.CurrentCell.Value = "Special";
                     else
                         dgvMain.CurrentCell.Value = "特殊";
-                    temp = byte.Parse((4).ToString());
+                    temp = 4;
                     // Bit 2 of byte 12 is set for Special, so power and this field share byte 12.
                     ShareData.DataList[iTemp + 12] = (byte)((ShareData.DataList[iTemp + 12] & 0xfb) | temp);
                     cmb_Main.Visible = false;

@@ -578,10 +578,10 @@ namespace UV8D
                     Array.Copy(frequenyBuffer3, 1, calcData, 0, 2);
                     // Each band edge is decoded as four digits and divided by 10. For example,
                     // 0x13 0x60 gives 1360, which is 136.0 MHz.
-                    rxLow = CalcFrequency(1, calcData) / (double)10;
+                    rxLow = CalcFrequency(1, calcData) / 10.0;
 
                     Array.Copy(frequenyBuffer3, 3, calcData, 0, 2);
-                    rxHigh = CalcFrequency(1, calcData) / (double)10;
+                    rxHigh = CalcFrequency(1, calcData) / 10.0;
 
                     FreErrorMess.Append(rxLow);
                     FreErrorMess.Append("~");
@@ -596,10 +596,10 @@ namespace UV8D
                 if ((frequenyBuffer3[0] & 0x02) > 0)
                 {
                     Array.Copy(frequenyBuffer3, 5, calcData, 0, 2);
-                    rxLow1 = CalcFrequency(1, calcData) / (double)10;
+                    rxLow1 = CalcFrequency(1, calcData) / 10.0;
 
                     Array.Copy(frequenyBuffer3, 7, calcData, 0, 2);
-                    rxHigh1 = CalcFrequency(1, calcData) / (double)10;
+                    rxHigh1 = CalcFrequency(1, calcData) / 10.0;
 
                     FreErrorMess.Append(rxLow1);
                     FreErrorMess.Append("~");
@@ -614,10 +614,10 @@ namespace UV8D
                 if ((frequenyBuffer3[0] & 0x04) > 0)
                 {
                     Array.Copy(frequenyBuffer3, 9, calcData, 0, 2);
-                    rxLow2 = CalcFrequency(1, calcData) / (double)10;
+                    rxLow2 = CalcFrequency(1, calcData) / 10.0;
 
                     Array.Copy(frequenyBuffer3, 11, calcData, 0, 2);
-                    rxHigh2 = CalcFrequency(1, calcData) / (double)10;
+                    rxHigh2 = CalcFrequency(1, calcData) / 10.0;
 
                     FreErrorMess.Append(rxLow2);
                     FreErrorMess.Append("~");
