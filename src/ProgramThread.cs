@@ -72,15 +72,15 @@ namespace UV8D
         /// <summary>
         /// 读频率
         /// </summary>
-        private byte[] frequenyBuffer1;
+        private byte[] rxLimitBuffer;
         /// <summary>
         /// 读频率
         /// </summary>
-        private byte[] frequenyBuffer2;
+        private byte[] txLimitBuffer;
         /// <summary>
         /// 读频率
         /// </summary>
-        private byte[] frequenyBuffer3;
+        private byte[] bandLimitBuffer;
         /// <summary>
         /// 电台开机密码
         /// </summary>
@@ -131,9 +131,9 @@ namespace UV8D
             mnReadLength = 0;
             // 100 bytes holds the largest reply used here: 64 data bytes plus 7, which is 71.
             readBuffer = new byte[100];//读的数据
-            frequenyBuffer1 = new byte[16];
-            frequenyBuffer2 = new byte[16];
-            frequenyBuffer3 = new byte[16];
+            rxLimitBuffer = new byte[16];
+            txLimitBuffer = new byte[16];
+            bandLimitBuffer = new byte[16];
             // Matches the 8 bytes read from the password address 2160 (0x0870).
             passwordBuffer = new byte[8];
             mnProgressPos = 0;
@@ -552,35 +552,35 @@ namespace UV8D
             double rxLow2 = 0;
             double rxHigh2 = 0;
             byte[] calcData = new byte[4];
-            bool TheSame = false;
+            bool inRange = false;
             bool Success = true;
             StringBuilder FreErrorMess = new StringBuilder();
-            StringBuilder TmpStr = new StringBuilder();
+            StringBuilder txMessage = new StringBuilder();
             errorInfo = "";
             if (ShareData.English)
             {
                 FreErrorMess.Append("RX Freq=");
-                TmpStr.Append(",TX Freq=");
+                txMessage.Append(",TX Freq=");
             }
             else
             {
                 FreErrorMess.Append("接收频率=");
-                TmpStr.Append(",发射频率=");
+                txMessage.Append(",发射频率=");
             }
-            int frenum = 0;
+            int recordStart = 0;
             // If the first four bytes from address 0x0044 are all 0xFF, the limits come from the
             // 13 bytes read at 0x02F0 instead. There, byte 0 is a bit mask of up to three enabled
             // ranges, and each range is a pair of two-byte values in tenths of a MHz.
-            if ((frequenyBuffer1[0] == 0xFF) && (frequenyBuffer1[1] == 0xFF) && (frequenyBuffer1[2] == 0xFF) && (frequenyBuffer1[3] == 0xFF))
+            if ((rxLimitBuffer[0] == 0xFF) && (rxLimitBuffer[1] == 0xFF) && (rxLimitBuffer[2] == 0xFF) && (rxLimitBuffer[3] == 0xFF))
             {
-                if ((frequenyBuffer3[0] & 0x01) > 0)
+                if ((bandLimitBuffer[0] & 0x01) > 0)
                 {
-                    Array.Copy(frequenyBuffer3, 1, calcData, 0, 2);
+                    Array.Copy(bandLimitBuffer, 1, calcData, 0, 2);
                     // Each band edge is decoded as four digits and divided by 10. For example,
                     // 0x13 0x60 gives 1360, which is 136.0 MHz.
                     rxLow = CalcFrequency(1, calcData) / 10.0;
 
-                    Array.Copy(frequenyBuffer3, 3, calcData, 0, 2);
+                    Array.Copy(bandLimitBuffer, 3, calcData, 0, 2);
                     rxHigh = CalcFrequency(1, calcData) / 10.0;
 
                     FreErrorMess.Append(rxLow);
@@ -588,17 +588,17 @@ namespace UV8D
                     FreErrorMess.Append(rxHigh);
                     FreErrorMess.Append(" ");
 
-                    TmpStr.Append(rxLow);
-                    TmpStr.Append("~");
-                    TmpStr.Append(rxHigh);
-                    TmpStr.Append(" ");
+                    txMessage.Append(rxLow);
+                    txMessage.Append("~");
+                    txMessage.Append(rxHigh);
+                    txMessage.Append(" ");
                 }
-                if ((frequenyBuffer3[0] & 0x02) > 0)
+                if ((bandLimitBuffer[0] & 0x02) > 0)
                 {
-                    Array.Copy(frequenyBuffer3, 5, calcData, 0, 2);
+                    Array.Copy(bandLimitBuffer, 5, calcData, 0, 2);
                     rxLow1 = CalcFrequency(1, calcData) / 10.0;
 
-                    Array.Copy(frequenyBuffer3, 7, calcData, 0, 2);
+                    Array.Copy(bandLimitBuffer, 7, calcData, 0, 2);
                     rxHigh1 = CalcFrequency(1, calcData) / 10.0;
 
                     FreErrorMess.Append(rxLow1);
@@ -606,17 +606,17 @@ namespace UV8D
                     FreErrorMess.Append(rxHigh1);
                     FreErrorMess.Append(" ");
 
-                    TmpStr.Append(rxLow1);
-                    TmpStr.Append("~");
-                    TmpStr.Append(rxHigh1);
-                    TmpStr.Append(" ");
+                    txMessage.Append(rxLow1);
+                    txMessage.Append("~");
+                    txMessage.Append(rxHigh1);
+                    txMessage.Append(" ");
                 }
-                if ((frequenyBuffer3[0] & 0x04) > 0)
+                if ((bandLimitBuffer[0] & 0x04) > 0)
                 {
-                    Array.Copy(frequenyBuffer3, 9, calcData, 0, 2);
+                    Array.Copy(bandLimitBuffer, 9, calcData, 0, 2);
                     rxLow2 = CalcFrequency(1, calcData) / 10.0;
 
-                    Array.Copy(frequenyBuffer3, 11, calcData, 0, 2);
+                    Array.Copy(bandLimitBuffer, 11, calcData, 0, 2);
                     rxHigh2 = CalcFrequency(1, calcData) / 10.0;
 
                     FreErrorMess.Append(rxLow2);
@@ -624,18 +624,18 @@ namespace UV8D
                     FreErrorMess.Append(rxHigh2);
                     FreErrorMess.Append(" ");
 
-                    TmpStr.Append(rxLow2);
-                    TmpStr.Append("~");
-                    TmpStr.Append(rxHigh2);
-                    TmpStr.Append(" ");
+                    txMessage.Append(rxLow2);
+                    txMessage.Append("~");
+                    txMessage.Append(rxHigh2);
+                    txMessage.Append(" ");
                 }
                 // This removes the trailing space from the last range. If no mask bit is set, it
                 // removes the separator instead, for example the "=" in "RX Freq=".
                 FreErrorMess.Remove(FreErrorMess.Length - 1, 1);
                 FreErrorMess.Append("MHZ");
-                TmpStr.Remove(TmpStr.Length - 1, 1);
-                TmpStr.Append("MHZ");
-                FreErrorMess.Append(TmpStr);
+                txMessage.Remove(txMessage.Length - 1, 1);
+                txMessage.Append("MHZ");
+                FreErrorMess.Append(txMessage);
                 FreErrorMess.Append("\r\n");
 
                 if (ShareData.English)
@@ -648,9 +648,9 @@ namespace UV8D
                 {
                     if (ShareData.DataList[0x6281 + i] == 0x9E)//判断是否有数据
                     {
-                        frenum = ShareData.cnChannelListStartH * 256 + ShareData.cnChannelListStartL + i * 16;
-                        frequency = GetFrequency(frenum);
-                        TheSame = false;
+                        recordStart = ShareData.cnChannelListStartH * 256 + ShareData.cnChannelListStartL + i * 16;
+                        frequency = GetFrequency(recordStart);
+                        inRange = false;
                         // A frequency outside RadioFreqLow to RadioFreqHigh is skipped rather than
                         // reported. Only values inside that span are tested against the radio's
                         // bands. An empty slot returns 0 and is skipped this way when 0 lies below
@@ -658,18 +658,18 @@ namespace UV8D
                         if (!(frequency > ShareData.RadioFreqHigh) && !(frequency < ShareData.RadioFreqLow))
                         {
                             // A value passes if it lies inside any enabled range, edges included.
-                            // TheSame stops further tests once one range matches.
-                            if (!TheSame)
-                                if (((frequenyBuffer3[0] & 0x01) > 0) && (frequency >= rxLow) && (frequency <= rxHigh))
-                                { TheSame = true; }
-                            if (!TheSame)
-                                if (((frequenyBuffer3[0] & 0x02) > 0) && (frequency >= rxLow1) && (frequency <= rxHigh1))
-                                { TheSame = true; }
-                            if (!TheSame)
-                                if (((frequenyBuffer3[0] & 0x04) > 0) && (frequency >= rxLow2) && (frequency <= rxHigh2))
-                                { TheSame = true; }
+                            // inRange stops further tests once one range matches.
+                            if (!inRange)
+                                if (((bandLimitBuffer[0] & 0x01) > 0) && (frequency >= rxLow) && (frequency <= rxHigh))
+                                { inRange = true; }
+                            if (!inRange)
+                                if (((bandLimitBuffer[0] & 0x02) > 0) && (frequency >= rxLow1) && (frequency <= rxHigh1))
+                                { inRange = true; }
+                            if (!inRange)
+                                if (((bandLimitBuffer[0] & 0x04) > 0) && (frequency >= rxLow2) && (frequency <= rxHigh2))
+                                { inRange = true; }
 
-                            if (!TheSame)
+                            if (!inRange)
                             {
                                 if (ShareData.English)
                                 {
@@ -687,20 +687,20 @@ namespace UV8D
                             }
                         }
 
-                        TheSame = false;
-                        frequency = GetFrequency(frenum + 4);
+                        inRange = false;
+                        frequency = GetFrequency(recordStart + 4);
                         if (!(frequency > ShareData.RadioFreqHigh) && !(frequency < ShareData.RadioFreqLow))
                         {
-                            if (!TheSame)
-                                if (((frequenyBuffer3[0] & 0x01) > 0) && (frequency >= rxLow) && (frequency <= rxHigh))
-                                { TheSame = true; }
-                            if (!TheSame)
-                                if (((frequenyBuffer3[0] & 0x02) > 0) && (frequency >= rxLow1) && (frequency <= rxHigh1))
-                                { TheSame = true; }
-                            if (!TheSame)
-                                if (((frequenyBuffer3[0] & 0x04) > 0) && (frequency >= rxLow2) && (frequency <= rxHigh2))
-                                { TheSame = true; }
-                            if (!TheSame)
+                            if (!inRange)
+                                if (((bandLimitBuffer[0] & 0x01) > 0) && (frequency >= rxLow) && (frequency <= rxHigh))
+                                { inRange = true; }
+                            if (!inRange)
+                                if (((bandLimitBuffer[0] & 0x02) > 0) && (frequency >= rxLow1) && (frequency <= rxHigh1))
+                                { inRange = true; }
+                            if (!inRange)
+                                if (((bandLimitBuffer[0] & 0x04) > 0) && (frequency >= rxLow2) && (frequency <= rxHigh2))
+                                { inRange = true; }
+                            if (!inRange)
                             {
                                 if (ShareData.English)
                                 {
@@ -722,22 +722,22 @@ namespace UV8D
 
 
                 //频率设置
-                TheSame = false;
+                inRange = false;
                 // The two VFO current frequencies sit at DataList offsets 0x0400 and 0x0440. A
                 // result of 0, meaning unset, is not checked.
                 frequency = GetFrequency(0x0400);
                 if (frequency > 0)
                 {
-                    if (!TheSame)
-                        if (((frequenyBuffer3[0] & 0x01) > 0) && (frequency >= rxLow) && (frequency <= rxHigh))
-                        { TheSame = true; }
-                    if (!TheSame)
-                        if (((frequenyBuffer3[0] & 0x02) > 0) && (frequency >= rxLow1) && (frequency <= rxHigh1))
-                        { TheSame = true; }
-                    if (!TheSame)
-                        if (((frequenyBuffer3[0] & 0x04) > 0) && (frequency >= rxLow2) && (frequency <= rxHigh2))
-                        { TheSame = true; }
-                    if (!TheSame)
+                    if (!inRange)
+                        if (((bandLimitBuffer[0] & 0x01) > 0) && (frequency >= rxLow) && (frequency <= rxHigh))
+                        { inRange = true; }
+                    if (!inRange)
+                        if (((bandLimitBuffer[0] & 0x02) > 0) && (frequency >= rxLow1) && (frequency <= rxHigh1))
+                        { inRange = true; }
+                    if (!inRange)
+                        if (((bandLimitBuffer[0] & 0x04) > 0) && (frequency >= rxLow2) && (frequency <= rxHigh2))
+                        { inRange = true; }
+                    if (!inRange)
                     {
                         if (ShareData.English)
                             FreErrorMess.AppendLine(",VFO SettingsA-Current Freq");
@@ -748,20 +748,20 @@ namespace UV8D
                 }
 
 
-                TheSame = false;
+                inRange = false;
                 frequency = GetFrequency(0x0440);
                 if (frequency > 0)
                 {
-                    if (!TheSame)
-                        if (((frequenyBuffer3[0] & 0x01) > 0) && (frequency >= rxLow) && (frequency <= rxHigh))
-                        { TheSame = true; }
-                    if (!TheSame)
-                        if (((frequenyBuffer3[0] & 0x02) > 0) && (frequency >= rxLow1) && (frequency <= rxHigh1))
-                        { TheSame = true; }
-                    if (!TheSame)
-                        if (((frequenyBuffer3[0] & 0x04) > 0) && (frequency >= rxLow2) && (frequency <= rxHigh2))
-                        { TheSame = true; }
-                    if (!TheSame)
+                    if (!inRange)
+                        if (((bandLimitBuffer[0] & 0x01) > 0) && (frequency >= rxLow) && (frequency <= rxHigh))
+                        { inRange = true; }
+                    if (!inRange)
+                        if (((bandLimitBuffer[0] & 0x02) > 0) && (frequency >= rxLow1) && (frequency <= rxHigh1))
+                        { inRange = true; }
+                    if (!inRange)
+                        if (((bandLimitBuffer[0] & 0x04) > 0) && (frequency >= rxLow2) && (frequency <= rxHigh2))
+                        { inRange = true; }
+                    if (!inRange)
                     {
                         if (ShareData.English)
                             FreErrorMess.AppendLine(",VFO SettingsB-Current Freq");
@@ -775,19 +775,19 @@ namespace UV8D
             {
                 // In this branch, 0x0044 gives the RX low and high limits and 0x0054 gives the TX
                 // low and high limits. Each is a 4-byte big-endian count of 10 Hz units.
-                Array.Copy(frequenyBuffer1, 0, calcData, 0, 4);
+                Array.Copy(rxLimitBuffer, 0, calcData, 0, 4);
                 temp = CalcFrequency(0, calcData);
                 rxLow = temp / 100000.00;
 
-                Array.Copy(frequenyBuffer1, 4, calcData, 0, 4);
+                Array.Copy(rxLimitBuffer, 4, calcData, 0, 4);
                 temp = CalcFrequency(0, calcData);
                 rxHigh = temp / 100000.00;
 
-                Array.Copy(frequenyBuffer2, 0, calcData, 0, 4);
+                Array.Copy(txLimitBuffer, 0, calcData, 0, 4);
                 temp = CalcFrequency(0, calcData);
                 txLow = temp / 100000.00;
 
-                Array.Copy(frequenyBuffer2, 4, calcData, 0, 4);
+                Array.Copy(txLimitBuffer, 4, calcData, 0, 4);
                 temp = CalcFrequency(0, calcData);
                 txHigh = temp / 100000.00;
 
@@ -800,7 +800,7 @@ namespace UV8D
                 FreErrorMess.Append(txHigh);
                 FreErrorMess.Append("MHZ");
 
-                FreErrorMess.Append(TmpStr);
+                FreErrorMess.Append(txMessage);
 
                 FreErrorMess.Append(rxLow);
                 FreErrorMess.Append("~");
@@ -817,17 +817,17 @@ namespace UV8D
                 {
                     if (ShareData.DataList[0x6281 + i] == 0x9E)
                     {
-                        frenum = ShareData.cnChannelListStartH * 256 + ShareData.cnChannelListStartL + i * 16;
+                        recordStart = ShareData.cnChannelListStartH * 256 + ShareData.cnChannelListStartL + i * 16;
                         //RX
-                        frequency = GetFrequency(frenum);
-                        TheSame = false;
+                        frequency = GetFrequency(recordStart);
+                        inRange = false;
                         if (!(frequency > ShareData.RadioFreqHigh) && !(frequency < ShareData.RadioFreqLow))
                         {
                             // In this branch, both RX and TX values are accepted if they fall in
                             // either the RX span or the TX span.
                             if (((frequency >= rxLow) && (frequency <= rxHigh)) || ((frequency >= txLow) && (frequency <= txHigh)))
-                                TheSame = true;
-                            if (!TheSame)
+                                inRange = true;
+                            if (!inRange)
                             {
                                 if (ShareData.English)
                                 {
@@ -846,13 +846,13 @@ namespace UV8D
                         }
 
                         //TX
-                        TheSame = false;
-                        frequency = GetFrequency(frenum + 4);
+                        inRange = false;
+                        frequency = GetFrequency(recordStart + 4);
                         if (!(frequency > ShareData.RadioFreqHigh) && !(frequency < ShareData.RadioFreqLow))
                         {
                             if (((frequency >= rxLow) && (frequency <= rxHigh)) || ((frequency >= txLow) && (frequency <= txHigh)))
-                                TheSame = true;
-                            if (!TheSame)
+                                inRange = true;
+                            if (!inRange)
                             {
                                 if (ShareData.English)
                                 {
@@ -874,13 +874,13 @@ namespace UV8D
 
 
                 //频率设置
-                TheSame = false;
+                inRange = false;
                 frequency = GetFrequency(0x0400);
                 if (frequency > 0)
                 {
                     if (((frequency >= rxLow) && (frequency <= rxHigh)) || ((frequency >= txLow) && (frequency <= txHigh)))
-                        TheSame = true;
-                    if (!TheSame)
+                        inRange = true;
+                    if (!inRange)
                     {
                         if (ShareData.English)
                             FreErrorMess.AppendLine(",VFO SettingsA-Current Freq");
@@ -890,13 +890,13 @@ namespace UV8D
                     }
                 }
 
-                TheSame = false;
+                inRange = false;
                 frequency = GetFrequency(0x0440);
                 if (frequency > 0)
                 {
                     if (((frequency >= rxLow) && (frequency <= rxHigh)) || ((frequency >= txLow) && (frequency <= txHigh)))
-                        TheSame = true;
-                    if (!TheSame)
+                        inRange = true;
+                    if (!inRange)
                     {
                         if (ShareData.English)
                             FreErrorMess.AppendLine(",VFO SettingsB-Current Freq");
@@ -1177,7 +1177,7 @@ namespace UV8D
                                 mnWaitTime = 0;
                                 if (mbProgramStop)
                                     return;
-                                Array.Copy(readBuffer, 6, frequenyBuffer1, 0, mnProgramLength);
+                                Array.Copy(readBuffer, 6, rxLimitBuffer, 0, mnProgramLength);
                                 mbProgramConfirm = true;
                                 // These console lines are diagnostic only and have no effect on
                                 // the protocol.
@@ -1199,7 +1199,7 @@ namespace UV8D
                                 mnWaitTime = 0;
                                 if (mbProgramStop)
                                     return;
-                                Array.Copy(readBuffer, 6, frequenyBuffer2, 0, mnProgramLength);
+                                Array.Copy(readBuffer, 6, txLimitBuffer, 0, mnProgramLength);
                                 mbProgramConfirm = true;
                                 System.Console.WriteLine("read 0x0054 success");
                                 return;
@@ -1219,7 +1219,7 @@ namespace UV8D
                                 mnWaitTime = 0;
                                 if (mbProgramStop)
                                     return;
-                                Array.Copy(readBuffer, 6, frequenyBuffer3, 0, mnProgramLength);
+                                Array.Copy(readBuffer, 6, bandLimitBuffer, 0, mnProgramLength);
                                 mbProgramConfirm = true;
                                 System.Console.WriteLine("read 0x02F0 success");
                                 return;
