@@ -228,7 +228,7 @@ namespace UV8D
                     strValue = GetFrequency(nBegin);
                     // A blank, non-numeric or unparsable value becomes 0, which is then checked
                     // against the band limits like any real frequency.
-                    if (string.IsNullOrEmpty(strValue) || ShareData.IsNumberic(strValue) == false)
+                    if (string.IsNullOrEmpty(strValue) || ShareData.IsNumeric(strValue) == false)
                     {
                         freq = 0;
                     }
@@ -256,7 +256,7 @@ namespace UV8D
 
                     //发射频率
                     strValue = GetFrequency(nBegin + 4);
-                    if (string.IsNullOrEmpty(strValue) || ShareData.IsNumberic(strValue) == false)
+                    if (string.IsNullOrEmpty(strValue) || ShareData.IsNumeric(strValue) == false)
                     {
                         freq = 0;
                     }
@@ -803,14 +803,14 @@ namespace UV8D
             strValue = GetFrequency(1024);
             // An unreadable A frequency falls back to the radio's lowest frequency, so this row is
             // never blank. The row read from 1028 and 1092 gets no such fallback.
-            if (string.IsNullOrEmpty(strValue) || ShareData.IsNumberic(strValue) == false)
+            if (string.IsNullOrEmpty(strValue) || ShareData.IsNumeric(strValue) == false)
             {
                 strValue = string.Format("{0:F5}", ShareData.RadioFreqLow);
             }
             this.dgvVFOSetting[0, 0].Value = strValue;
 
             strValue = GetFrequency(1088);
-            if (string.IsNullOrEmpty(strValue) || ShareData.IsNumberic(strValue) == false)
+            if (string.IsNullOrEmpty(strValue) || ShareData.IsNumeric(strValue) == false)
             {
                 strValue = string.Format("{0:F5}", ShareData.RadioFreqLow);
             }

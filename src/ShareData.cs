@@ -47,7 +47,7 @@ namespace UV8D
         /// <summary>
         /// True for a plain decimal number such as "145.50000"; false for "", a sign or letters.
         /// </summary>
-        public static bool IsNumberic(string value)
+        public static bool IsNumeric(string value)
         {
             double d;
             return double.TryParse(value, NumberStyles.AllowDecimalPoint, CultureInfo.CurrentCulture, out d);
