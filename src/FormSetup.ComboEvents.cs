@@ -13,91 +13,91 @@ namespace UV8D
         private void dgvConfigurationRight_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            string rowIdx = "";           
-            SolidBrush sb = new SolidBrush(dgv.RowHeadersDefaultCellStyle.ForeColor);
+            string rowLabel = "";           
+            SolidBrush drawBrush = new SolidBrush(dgv.RowHeadersDefaultCellStyle.ForeColor);
             if (ShareData.English)
             {
                 switch (e.RowIndex)
                 {
                     case 0:
-                        rowIdx = "Work Mode";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "Work Mode";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;
                     case 1:
-                        rowIdx = "RPT Setting";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                        rowLabel = "RPT Setting";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                         break;
                     case 2:
-                        rowIdx = "RPT-SPK";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                        rowLabel = "RPT-SPK";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                         break;
                     case 3:
-                        rowIdx = "RPT-PTT";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                        rowLabel = "RPT-PTT";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                         break;
                     case 4:                        
-                        rowIdx = "DTMF Transmit time";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
+                        rowLabel = "DTMF Transmit time";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
                         break;
                     case 5:                        
-                        rowIdx = "DTMF Interval time";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
+                        rowLabel = "DTMF Interval time";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
                         break;
                     case 6:                        
-                        rowIdx = "ALERT";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                        rowLabel = "ALERT";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                         break;
                     case 7:                        
-                        rowIdx = "RPT Tone";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "RPT Tone";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;
                     case 8:                       
-                        rowIdx = "Hold time of repeat";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
+                        rowLabel = "Hold time of repeat";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
                         break;
                     case 9:                        
-                        rowIdx = "SCAN-DET";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "SCAN-DET";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;
                     case 10:                       
-                        rowIdx = "SC-QT";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                        rowLabel = "SC-QT";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                         break;
                     case 11:                        
-                        rowIdx = "Sub-Frequency Mute Setting";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 18, e.RowBounds.Location.Y + 4);
+                        rowLabel = "Sub-Frequency Mute Setting";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 18, e.RowBounds.Location.Y + 4);
                         break;
                     case 12:                        
-                        rowIdx = "PONMSG";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                        rowLabel = "PONMSG";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                         break;
                     case 13:                        
-                        rowIdx = "Mode Switch Password";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
+                        rowLabel = "Mode Switch Password";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
                         break;
                     case 14:                        
-                        rowIdx = "Reset Password";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
+                        rowLabel = "Reset Password";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
                         break;
                     case 15:                        
-                        rowIdx = "Think Light";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
+                        rowLabel = "Think Light";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
                         break;                    
                 }
             }
@@ -106,88 +106,88 @@ namespace UV8D
                 switch (e.RowIndex)
                 {
                     case 0:
-                        rowIdx = "工作类型";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "工作类型";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;
                     case 1:
-                        rowIdx = "中转设置";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "中转设置";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;
                     case 2:
-                        rowIdx = "中转杨声器开关";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                        rowLabel = "中转杨声器开关";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                         break;
                     case 3:
-                        rowIdx = "中转PTT开关";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
+                        rowLabel = "中转PTT开关";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
                         break;
                     case 4:
-                        rowIdx = "DTMF码长";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "DTMF码长";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;
                     case 5:
-                        rowIdx = "DTMF码距";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "DTMF码距";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;
                     case 6:
-                        rowIdx = "单音频脉冲频率";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                        rowLabel = "单音频脉冲频率";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                         break;
                     case 7:
-                        rowIdx = "中转回执音";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                        rowLabel = "中转回执音";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                         break;
                     case 8:
-                        rowIdx = "中维保持时间";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
+                        rowLabel = "中维保持时间";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
                         break;
                     case 9:
-                        rowIdx = "扫描亚音检测";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
+                        rowLabel = "扫描亚音检测";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
                         break;
                     case 10:
-                        rowIdx = "扫描亚音保存类型";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                        rowLabel = "扫描亚音保存类型";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                         break;
                     case 11:
-                        rowIdx = "副频静音设置";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                        rowLabel = "副频静音设置";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                         break;
                     case 12:
-                        rowIdx = "开机显示";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "开机显示";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;
                     case 13:
-                        rowIdx = "模式转换密码";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                        rowLabel = "模式转换密码";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                         break;
                     case 14:
-                        rowIdx = "整机初始化密码";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                        rowLabel = "整机初始化密码";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                         break;
                     case 15:
-                        rowIdx = "键盘灯";
-                        e.Graphics.DrawString(rowIdx.ToString(System.Globalization.CultureInfo.CurrentUICulture),
-                            dgv.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                        rowLabel = "键盘灯";
+                        e.Graphics.DrawString(rowLabel.ToString(System.Globalization.CultureInfo.CurrentUICulture),
+                            dgv.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                         break;                    
                 }
             }
-            sb.Dispose();
+            drawBrush.Dispose();
         } 
         //主菜单页comboBox内容的选项
         private void cmb_Main_SelectedIndexChanged(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace UV8D
             // This handler must only be attached to a DataGridView. Any other sender makes dg null
             // and the next line throws.
             DataGridView dg = sender as DataGridView;
-            string rowNumber = "";
+            string rowLabel = "";
             // The label colour comes from the row-header style, but the font on each DrawString
             // comes from the cell style. Changing the cell font therefore also resizes these
             // labels.
@@ -38,76 +38,76 @@ namespace UV8D
                 {
                     case 0:
                         {
-                            rowNumber = "Current Freq";
+                            rowLabel = "Current Freq";
                             // Calling ToString with a culture on a string returns the same text,
                             // so culture has no effect on the label. Position example: a row whose
                             // bounds start at (0, 44) gets this label drawn at (30, 48). The +4 on
                             // Y puts the text 4 pixels below the row's top edge, so the row must
                             // be tall enough for the font plus that margin.
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 4);
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 1:
                         {
-                            rowNumber = "OFF-SET";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "OFF-SET";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 2:
                         {
-                            rowNumber = "Dec QT/DQT";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Dec QT/DQT";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 3:
                         {
-                            rowNumber = "Enc QT/DQT";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Enc QT/DQT";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 4:
                         {
-                            rowNumber = "TX Power";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "TX Power";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 5:
                         {
-                            rowNumber = "W/N";
+                            rowLabel = "W/N";
                             // At three characters, this is one of the shortest labels, so it uses
                             // the largest offset of this grid (60) to sit in line with the longer
                             // ones.
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 6:
                         {
-                            rowNumber = "Mute Mode";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Mute Mode";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 7:
                         {
-                            rowNumber = "SFT-D";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                            rowLabel = "SFT-D";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 8:
                         {
-                            rowNumber = "STEP";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
+                            rowLabel = "STEP";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 9:
                         {
-                            rowNumber = "SQL";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "SQL";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 10:
                         {
-                            rowNumber = "DCS";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "DCS";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                 }
@@ -121,70 +121,70 @@ namespace UV8D
                 {
                     case 0:
                         {
-                            rowNumber = "当前频率";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "当前频率";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 1:
                         {
-                            rowNumber = "频差频率";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "频差频率";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 2:
                         {
                             // Mixed Latin and Chinese text is wider than a four-character Chinese
                             // label, so this row and the next are pulled left to 35.
-                            rowNumber = "QT/DQT解码";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
+                            rowLabel = "QT/DQT解码";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 3:
                         {
-                            rowNumber = "QT/DQT编码";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
+                            rowLabel = "QT/DQT编码";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 4:
                         {
-                            rowNumber = "发射功率";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "发射功率";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 5:
                         {
-                            rowNumber = "带宽";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "带宽";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 6:
                         {
-                            rowNumber = "静音方式";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "静音方式";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 7:
                         {
-                            rowNumber = "频差方向";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "频差方向";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 8:
                         {
-                            rowNumber = "步进频率";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "步进频率";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 9:
                         {
-                            rowNumber = "静噪等级";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "静噪等级";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 10:
                         {
-                            rowNumber = "数字亚音";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "数字亚音";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                 }
@@ -200,7 +200,7 @@ namespace UV8D
         private void dgvConfigurationLeft_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             DataGridView dg = sender as DataGridView;
-            string rowNumber = "";
+            string rowLabel = "";
             SolidBrush drawBrush = new SolidBrush(dg.RowHeadersDefaultCellStyle.ForeColor);
             // The same language flag decides both grids, so the two handlers switch language
             // together on their next repaint.
@@ -213,142 +213,142 @@ namespace UV8D
                 {
                     case 0:
                         {
-                            rowNumber = "Menu Avaiable In CH Mode";
+                            rowLabel = "Menu Avaiable In CH Mode";
                             // This is the longest label in the grid, so it uses the smallest
                             // offset (20) to keep its right end from running further into the row.
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 4);
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 1:
                         {
-                            rowNumber = "Voice Guide";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Voice Guide";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 2:
                         {
-                            rowNumber = "Language Switch";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Language Switch";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 3:
                         {
-                            rowNumber = "Time-out Timer";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Time-out Timer";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 4:
                         {
-                            rowNumber = "TOT Pre-alert";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
+                            rowLabel = "TOT Pre-alert";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 5:
                         {
-                            rowNumber = "Roger";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Roger";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 6:
                         {
-                            rowNumber = "Batter Save";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Batter Save";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 7:
                         {
-                            rowNumber = "Auto Lock";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Auto Lock";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 8:
                         {
-                            rowNumber = "Key Lock";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Key Lock";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 9:
                         {
-                            rowNumber = "Beep";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Beep";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 10:
                         {
-                            rowNumber = "Stop-watch";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 65, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Stop-watch";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 65, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 11:
                         {
-                            rowNumber = "Backlight";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 65, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Backlight";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 65, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 12:
                         {
-                            rowNumber = "Sidetone";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 65, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Sidetone";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 65, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 13:
                         {
-                            rowNumber = "ANHD Switch";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "ANHD Switch";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 14:
                         {
-                            rowNumber = "PTT-ID Delay";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "PTT-ID Delay";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 15:
                         {
-                            rowNumber = "PTT-ID";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                            rowLabel = "PTT-ID";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 16:
                         {
-                            rowNumber = "Ring Time";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Ring Time";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 17:
                         {
-                            rowNumber = "Scan Mode";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Scan Mode";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 18:
                         {
-                            rowNumber = "VOX";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 80, e.RowBounds.Location.Y + 4);
+                            rowLabel = "VOX";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 80, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 19:
                         {
-                            rowNumber = "Busy Lock-A";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Busy Lock-A";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 20:
                         {
-                            rowNumber = "Busy Lock-B";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "Busy Lock-B";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 21:
                         {
-                            rowNumber = "PRICH-SW";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 65, e.RowBounds.Location.Y + 4);
+                            rowLabel = "PRICH-SW";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 65, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 22:
                         {
-                            rowNumber = "PRI-CH";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                            rowLabel = "PRI-CH";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                             break;
                         }
                 }
@@ -362,142 +362,142 @@ namespace UV8D
                 {
                     case 0:
                         {
-                            rowNumber = "信道模式下菜单可用";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "信道模式下菜单可用";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 1:
                         {
-                            rowNumber = "操作提示语音";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                            rowLabel = "操作提示语音";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 2:
                         {
-                            rowNumber = "语言选择";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "语言选择";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 3:
                         {
-                            rowNumber = "发射超时定时器";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
+                            rowLabel = "发射超时定时器";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 4:
                         {
                             // Nine characters is the widest Chinese label here, so it starts
                             // furthest left (40) to fit the same area as the shorter ones.
-                            rowNumber = "发射超时预警定时器";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
+                            rowLabel = "发射超时预警定时器";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 5:
                         {
-                            rowNumber = "发射提示音";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "发射提示音";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 6:
                         {
-                            rowNumber = "省电模式";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "省电模式";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 7:
                         {
-                            rowNumber = "键盘自动锁";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "键盘自动锁";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 8:
                         {
-                            rowNumber = "自动锁";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
+                            rowLabel = "自动锁";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 70, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 9:
                         {
-                            rowNumber = "哔音";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 80, e.RowBounds.Location.Y + 4);
+                            rowLabel = "哔音";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 80, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 10:
                         {
-                            rowNumber = "秒表";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 80, e.RowBounds.Location.Y + 4);
+                            rowLabel = "秒表";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 80, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 11:
                         {
-                            rowNumber = "背光选择";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "背光选择";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 12:
                         {
-                            rowNumber = "侧音设置";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "侧音设置";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 13:
                         {
-                            rowNumber = "身份码发送开头";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                            rowLabel = "身份码发送开头";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 14:
                         {
-                            rowNumber = "身份码发送延时";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                            rowLabel = "身份码发送延时";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 15:
                         {
-                            rowNumber = "身份码发送方式";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
+                            rowLabel = "身份码发送方式";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 50, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 16:
                         {
-                            rowNumber = "振铃时间";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "振铃时间";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 17:
                         {
-                            rowNumber = "扫描方式";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "扫描方式";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 18:
                         {
-                            rowNumber = "声控发射";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "声控发射";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 19:
                         {
-                            rowNumber = "繁忙禁发A";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "繁忙禁发A";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 20:
                         {
-                            rowNumber = "繁忙禁发B";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
+                            rowLabel = "繁忙禁发B";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 60, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 21:
                         {
-                            rowNumber = "优先信道开关";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
+                            rowLabel = "优先信道开关";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
                             break;
                         }
                     case 22:
                         {
-                            rowNumber = "优先信道选择";
-                            e.Graphics.DrawString(rowNumber.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
+                            rowLabel = "优先信道选择";
+                            e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), dg.DefaultCellStyle.Font, drawBrush, e.RowBounds.Location.X + 55, e.RowBounds.Location.Y + 4);
                             break;
                         }
                 }

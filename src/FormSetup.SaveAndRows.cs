@@ -893,18 +893,18 @@ namespace UV8D
         private void dgvVFOMode_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             DataGridView datagridview = sender as DataGridView;
-            string dtemp = "";
+            string rowLabel = "";
             SolidBrush solidbrush = new SolidBrush(datagridview.RowHeadersDefaultCellStyle.ForeColor);
             if (ShareData.English)
             {
-                dtemp = "Working Mode";
-                e.Graphics.DrawString((dtemp).ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
+                rowLabel = "Working Mode";
+                e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
                     solidbrush, e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 4);
             }
             else
             {
-                dtemp = "工作模式";
-                e.Graphics.DrawString((dtemp).ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
+                rowLabel = "工作模式";
+                e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
                     solidbrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
             }
             solidbrush.Dispose();
@@ -913,18 +913,18 @@ namespace UV8D
         private void dgvVFOCh_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             DataGridView datagridview = sender as DataGridView;
-            string dtemp = "";
+            string rowLabel = "";
             SolidBrush solidbrush = new SolidBrush(datagridview.RowHeadersDefaultCellStyle.ForeColor);
             if (ShareData.English)
             {
-                dtemp = "Work CH";
-                e.Graphics.DrawString((dtemp).ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
+                rowLabel = "Work CH";
+                e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
                     solidbrush, e.RowBounds.Location.X + 45, e.RowBounds.Location.Y + 4);
             }
             else
             {
-                dtemp = "工作信道";
-                e.Graphics.DrawString((dtemp).ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
+                rowLabel = "工作信道";
+                e.Graphics.DrawString(rowLabel.ToString(CultureInfo.CurrentUICulture), datagridview.DefaultCellStyle.Font,
                     solidbrush, e.RowBounds.Location.X + 40, e.RowBounds.Location.Y + 4);
             }
             solidbrush.Dispose();
