@@ -695,181 +695,181 @@ namespace UV8D
 		private void cmbCHFrom1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom1.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,0,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,0,1);
 		}
 
 		private void cmbCHTo1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo1.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,0,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,0,2);
 		}
 
 		private void cmbCHFrom2_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom2.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,1,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,1,1);
 		}
 
 		private void cmbCHTo2_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo2.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,1,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,1,2);
 		}
 
 		private void cmbCHFrom3_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom3.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,2,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,2,1);
 		}
 
 		private void cmbCHTo3_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo3.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,2,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,2,2);
 		}
 
 		private void cmbCHFrom4_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom4.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,3,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,3,1);
 		}
 
 		private void cmbCHTo4_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo4.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,3,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,3,2);
 		}
 
 		private void cmbCHFrom5_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom5.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,4,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,4,1);
 		}
 
 		private void cmbCHTo5_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo5.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,4,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,4,2);
 		}
 
 		private void cmbCHFrom6_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom6.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,5,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,5,1);
 		}
 
 		private void cmbCHTo6_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo6.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,5,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,5,2);
 		}
 
 		private void cmbCHFrom7_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom7.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,6,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,6,1);
 		}
 
 		private void cmbCHTo7_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo7.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,6,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,6,2);
 		}
 
 		private void cmbCHFrom8_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom8.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,7,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,7,1);
 		}
 
 		private void cmbCHTo8_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo8.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,7,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,7,2);
 		}
 
 		private void cmbCHFrom9_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom9.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,8,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,8,1);
 		}
 
 		private void cmbCHTo9_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo9.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,8,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,8,2);
 		}
 
 		private void cmbCHFrom10_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHFrom10.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,9,1);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,9,1);
 		}
 
 		private void cmbCHTo10_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int n=0;
-			ushort freq=0;
+			ushort channel=0;
 			n=cmbCHTo10.SelectedIndex;
-			freq=ushort.Parse((n+1).ToString());
-			SaveScanChannel(freq,9,2);
+			channel=ushort.Parse((n+1).ToString());
+			SaveScanChannel(channel,9,2);
 		}
 		
 		private void cmbCurrentGroup_SelectedIndexChanged(object sender, System.EventArgs e)
