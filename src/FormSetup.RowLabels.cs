@@ -1,9 +1,6 @@
-using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Globalization;
-using System.Media;
 
 namespace UV8D
 {
